@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ReaderLib;
 using ReaderLib.Protocol;
-using ReaderLib.CommPortInterface;
 
 namespace ReaderSDK.UserForms
 {
@@ -427,12 +426,11 @@ namespace ReaderSDK.UserForms
                             idx = idx + 1;
                             cmbBaudrateRS485.SelectedIndex = Data.Payload[idx++];
                             // Parity is shown only when the reply is longer than two bytes. It is
-                            // then read from Payload[3], and its presence later decides whether
-                            // Set sends a parity byte.
+                            // then read from Payload[2], the byte after the baud index, and its
+                            // presence later decides whether Set sends a parity byte.
                             if (Data.Length > 2)
                             {
                                 cmbParityRS485.Visible = true;
-                                idx += 1;
                                 cmbParityRS485.SelectedIndex = Data.Payload[idx++];
                             }
                         }
