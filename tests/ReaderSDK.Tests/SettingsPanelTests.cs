@@ -7,7 +7,7 @@ namespace ReaderSDK.Tests
 {
     public class SettingsPanelTests : ReaderTest
     {
-        private void Connected(params string[] args)
+        private new void Connected(params string[] args)
         {
             base.Connected(args);
             Ctl<TabControl>("tabMain").SelectedIndex = 1;

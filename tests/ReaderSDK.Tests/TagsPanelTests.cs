@@ -105,7 +105,7 @@ namespace ReaderSDK.Tests
             Assert.Equal("Read Succeed!", Ctl<Label>("lblRWStatus").Text);
             Assert.True(Ctl<Panel>("pnlTIDParse").Visible);
             Assert.Equal("00000000020006", Sent(0x22)[0]);
-            Assert.Equal(1, Tags.Items.Count);
+            Assert.Single(Tags.Items);
             // Text is written and read as GB2312.
             Ctl<ComboBox>("cmbData").SelectedIndex = 1;
             Ctl<ComboBox>("cmbMem").SelectedIndex = 3;
