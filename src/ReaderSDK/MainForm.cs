@@ -75,7 +75,7 @@ namespace ReaderSDK
             if (ReaderPub.Connect(cmbLinkType.SelectedIndex, txtHost.Text.Trim(), port))
             {
                 lblStatus.Text = ReaderPub.RcpBase.Version;
-                btnConnect.Text = SystemPub.GetLanguageString("Disconnect", "断开");
+                ShowConnectText();
                 // The fourth encryption mode depends on the version just read.
                 ucExtended.ChangeLanguage();
                 ucEpcDefWrite.syncParameters();
@@ -92,8 +92,14 @@ namespace ReaderSDK
         {
             ucEpcDefWrite.Stop();
             ReaderPub.DisConnect();
-            btnConnect.Text = SystemPub.GetLanguageString("Connect", "连接");
+            ShowConnectText();
             lblStatus.Text = "";
+        }
+
+        private void ShowConnectText()
+        {
+            btnConnect.Text = ReaderPub.IsConnectSio ? SystemPub.GetLanguageString("Disconnect", "断开")
+                : SystemPub.GetLanguageString("Connect", "连接");
         }
 
         private void cmbLanguage_SelectedIndexChanged(object sender, EventArgs e)
@@ -101,8 +107,7 @@ namespace ReaderSDK
             SystemPub.Language = cmbLanguage.SelectedIndex;
             ucEpcDefWrite.ChangeLanguage();
             ucExtended.ChangeLanguage();
-            btnConnect.Text = ReaderPub.IsConnectSio ? SystemPub.GetLanguageString("Disconnect", "断开")
-                : SystemPub.GetLanguageString("Connect", "连接");
+            ShowConnectText();
         }
 
         protected override void OnKeyDown(KeyEventArgs e)

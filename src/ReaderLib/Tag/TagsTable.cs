@@ -51,15 +51,25 @@ namespace ReaderLib.Tag
             List<int> antCount = (List<int>)dr["ANTCOUNT"];
             while (antCount.Count < tag.Antenna) antCount.Add(0);
             if (tag.Antenna > 0) antCount[tag.Antenna - 1]++;
-            MaxAntNum = Math.Max(MaxAntNum, tag.Antenna);
-            foreach (DataRow row in Table.Rows)
+            if (tag.Antenna > MaxAntNum)
             {
-                List<int> counts = (List<int>)row["ANTCOUNT"];
-                string[] texts = new string[MaxAntNum];
-                for (int i = 0; i < MaxAntNum; i++) texts[i] = (i < counts.Count ? counts[i] : 0).ToString();
-                row["ANTSTRING"] = string.Join("/", texts);
+                // Every row shows one count per antenna up to the highest seen.
+                MaxAntNum = tag.Antenna;
+                foreach (DataRow row in Table.Rows) SetAntString(row);
+            }
+            else
+            {
+                SetAntString(dr);
             }
             return isNew;
+        }
+
+        private void SetAntString(DataRow row)
+        {
+            List<int> counts = (List<int>)row["ANTCOUNT"];
+            string[] texts = new string[MaxAntNum];
+            for (int i = 0; i < MaxAntNum; i++) texts[i] = (i < counts.Count ? counts[i] : 0).ToString();
+            row["ANTSTRING"] = string.Join("/", texts);
         }
     }
 }
