@@ -118,7 +118,8 @@ namespace ReaderSDK.Tests
             Assert.False(force.Visible);
             Form.Press(Keys.F9);
             Click("btnForceGetPwd");
-            Assert.True(WaitFor(delegate { return Sent(0x85).Contains("55AAAA55"); }));
+            Assert.True(WaitFor(delegate { return Sent(0x85).Contains("55AAAA55") && Replies(0x85).Count == 2; }));
+            Pump(50);
             // F8 does nothing while encryption is off; in Pair mode it encrypts and counts.
             Form.Press(Keys.F8);
             Ctl<ComboBox>("cmbEncrypt").SelectedIndex = 1;

@@ -105,6 +105,9 @@ namespace ReaderSDK.Tests
         {
             StartSim(args);
             Assert.True(Connect(1, "127.0.0.1", Port));
+            // The encryption query is the last of the settings read after a connect.
+            Assert.True(WaitFor(delegate { return Replies(0x85).Count > 0; }));
+            Pump(50);
         }
 
         protected T Ctl<T>(string name) where T : Control

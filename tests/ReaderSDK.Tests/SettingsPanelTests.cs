@@ -20,6 +20,7 @@ namespace ReaderSDK.Tests
 
         private void Get(string button, string combo)
         {
+            Combo(combo).SelectedIndex = -1;
             Click(button);
             Assert.True(WaitFor(delegate { return Combo(combo).SelectedIndex >= 0; }));
         }
@@ -112,11 +113,13 @@ namespace ReaderSDK.Tests
 
         private void SetAndGetEncryption(int mode, string password, string sent)
         {
+            int replies = Replies(0x85).Count;
             Combo("cmbEncrypt").SelectedIndex = mode;
             Ctl<TextBox>("ftxtPassword").Text = password;
             Click("btnSetEncrypt");
-            Assert.True(WaitFor(delegate { return Sent(0x85).Contains(sent); }));
-            Combo("cmbEncrypt").SelectedIndex = 0;
+            // The empty reply to Set is followed by the forced query and its reply.
+            Assert.True(WaitFor(delegate { return Sent(0x85).Contains(sent) && Replies(0x85).Count == replies + 2; }));
+            Pump(50);
             Get("btnGetEncrypt", "cmbEncrypt");
             Assert.Equal(mode, Combo("cmbEncrypt").SelectedIndex);
             Assert.Equal(password, Ctl<TextBox>("ftxtPassword").Text);
