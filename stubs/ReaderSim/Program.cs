@@ -2,7 +2,11 @@
 // hardware. It is not the reader's firmware. It answers the frames of the reader link on
 // 127.0.0.1:PORT, one TCP connection at a time, and keeps its own
 // frame code (it uses nothing from src/), so a fault on either side shows on the other.
-// Usage: ReaderSim.exe PORT [Vx.yy] [EPC_HEX ...]
+// With "hid" its link is USB HID (socat between a device node and the port): it takes the
+// incoming bytes as 65-byte output reports and drops each report's first byte, the report id
+// that a device never sees, so a frame longer than one report comes back together. Replies
+// go out as they are.
+// Usage: ReaderSim.exe PORT [hid] [Vx.yy] [EPC_HEX ...]
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -118,6 +122,7 @@ namespace ReaderSim
 
         static Int32 Port;
         static string Version = "V1.25";
+        static bool Hid = false;
         static List<Tag> Tags = new List<Tag>();
         static Int32 Address = 1;
         static Dictionary<Int32, Byte[]> Settings = StartSettings();
@@ -151,6 +156,11 @@ namespace ReaderSim
                 return Usage("PORT must be a number from 1 to 65535");
             for (Int32 i = 1; i < args.Length; i++)
             {
+                if (args[i] == "hid")
+                {
+                    Hid = true;
+                    continue;
+                }
                 if (args[i].StartsWith("V"))
                 {
                     Version = args[i];
@@ -180,7 +190,7 @@ namespace ReaderSim
         static int Usage(string why)
         {
             Console.Error.WriteLine("ReaderSim: " + why);
-            Console.Error.WriteLine("usage: ReaderSim.exe PORT [Vx.yy] [EPC_HEX ...]");
+            Console.Error.WriteLine("usage: ReaderSim.exe PORT [hid] [Vx.yy] [EPC_HEX ...]");
             return 2;
         }
 
@@ -207,6 +217,7 @@ namespace ReaderSim
         static void Serve(NetworkStream stream)
         {
             Byte[] buf = new Byte[4096];
+            Int64 at = 0;  // HID: the count of bytes taken, to find each report's first byte
             rx.Clear();
             try
             {
@@ -214,7 +225,10 @@ namespace ReaderSim
                 {
                     Int32 len = stream.Read(buf, 0, buf.Length);
                     if (len <= 0) return;
-                    for (Int32 i = 0; i < len; i++) rx.Add(buf[i]);
+                    for (Int32 i = 0; i < len; i++)
+                    {
+                        if (!Hid || at++ % 65 != 0) rx.Add(buf[i]);
+                    }
                     ScanFrames();
                     foreach (Byte[] f in tx)
                     {

@@ -28,10 +28,21 @@ namespace ReaderSDK.Tests
         [Fact]
         public void ConnectOverHidThroughThePty()
         {
-            StartSim();
+            StartSim("hid", Epc1, Epc2);
             Assert.True(Connect(2, StartPty(), 0));
             Click("btnScanTag");
             Assert.True(WaitFor(delegate { return Tags.Items.Count == 2; }));
+            // 32 words to USER: the write frame needs two output reports.
+            string data = "";
+            for (int i = 0; i < 64; i++) data += i.ToString("X2");
+            Ctl<ComboBox>("cmbMem").SelectedIndex = 3;
+            Ctl<TextBox>("txtStart").Text = "0";
+            Ctl<TextBox>("txtData").Text = data;
+            Click("btnWrite");
+            Assert.True(WaitFor(delegate { return Ctl<Label>("lblRWStatus").Text == "Write Succeed!"; }));
+            Ctl<TextBox>("txtData").Text = "";
+            Click("btnRead");
+            Assert.True(WaitFor(delegate { return Ctl<TextBox>("txtData").Text == data; }));
             Click("btnConnect");
             Assert.False(ReaderPub.IsConnectSio);
         }
