@@ -21,9 +21,9 @@ public class ReaderPub
     }
     public static void DisConnect()
     {
-        // Cleanup runs only for a connected port. It closes, disposes and drops SioBase, and
-        // clears RcpBase state last.
-        if (IsConnectSio)
+        // Cleanup runs for any port left from before, connected or dropped. It closes, disposes and
+        // drops SioBase, and clears RcpBase state last.
+        if (SioBase != null)
         {
             SioBase.DisConnect();
             SioBase.Dispose();

@@ -818,6 +818,7 @@ namespace ReaderSDK.UserForms
                     break;
                 case 3:
                     ftxtPassword.InputMask = "HHHHHHHH";
+                    lblEncrptionAttend.Text = "";
                     break;
                 default:
                     lblEncrptionAttend.Text = "";
