@@ -311,10 +311,10 @@ public class ReaderPub
         Random ran = new Random();
         while (min != end)
         {
-            int num = ran.Next(min++, end);
+            int swapIndex = ran.Next(min++, end);
             tem = byt[key];
-            byt[key] = byt[num];
-            byt[num] = tem;
+            byt[key] = byt[swapIndex];
+            byt[swapIndex] = tem;
             key++;
         }
     }
@@ -472,8 +472,8 @@ public class ReaderPub
     public static bool Identify6C(byte delay, byte maxtag)
     {
         List<Byte> bs = new List<Byte>();
-        bs.Add((Byte)delay);
-        bs.Add((Byte)maxtag);
+        bs.Add(delay);
+        bs.Add(maxtag);
         return Send(new ProtocolPacket(RcpBase.Address, (Byte)0x21, (Byte)0x00, bs.ToArray()));
     }
 
