@@ -34,26 +34,25 @@ namespace ReaderSDK.UserForms
                                               "获取", "设置", "默认值" };
                 string[] Cht = new string[] { "傳輸速率設置", "傳輸速率",                                               
                                               "獲取", "設置", "默認值" };
-                string[] array;
+                string[] content;
                 switch (SystemPub.Language)
                 {
                     case 1:
-                        array = Chs;
+                        content = Chs;
                         break;
                     case 2:
-                        array = Cht;
+                        content = Cht;
                         break;
                     default:
-                        array = Eng;
+                        content = Eng;
                         break;
                 }
-                int it = 0;
                 int iIndex = 0;
-                grbBaudrate.Text = array[iIndex++];
-                lblBaudrateRS485.Text = array[iIndex++];
-                btnGetBaudrateRS485.Text = array[iIndex++];
-                btnSetBaudrateRS485.Text = array[iIndex++];
-                btnDefBaudrateRS485.Text = array[iIndex++];
+                grbBaudrate.Text = content[iIndex++];
+                lblBaudrateRS485.Text = content[iIndex++];
+                btnGetBaudrateRS485.Text = content[iIndex++];
+                btnSetBaudrateRS485.Text = content[iIndex++];
+                btnDefBaudrateRS485.Text = content[iIndex++];
             }
             catch { }
 
@@ -113,29 +112,29 @@ namespace ReaderSDK.UserForms
                                               "011-默認常閉-命令輸出斷開信號 [延時自動復位]",
                                               "100-默認常開-命令輸出閉合信號 [延時自動復位]",
                                               "101-默認常閉-命令輸出斷開信號 [延時自動復位]" };
-                string[] array;
+                string[] content;
                 switch (SystemPub.Language)
                 {
                     case 1:
-                        array = Chs;
+                        content = Chs;
                         break;
                     case 2:
-                        array = Cht;
+                        content = Cht;
                         break;
                     default:
-                        array = Eng;
+                        content = Eng;
                         break;
                 }
                 int it = 0;
                 int iIndex = 0;
-                grbGPIO.Text = array[iIndex++];
-                lblIOIndex.Text = array[iIndex++];              
-                lblIODelay.Text = array[iIndex++];
-                lblIOMode.Text = array[iIndex++];      
-                btnIOGet.Text = array[iIndex++];
-                btnIOSet.Text = array[iIndex++];
-                btnIOOpen.Text = array[iIndex++];
-                btnIOClose.Text = array[iIndex++];
+                grbGPIO.Text = content[iIndex++];
+                lblIOIndex.Text = content[iIndex++];              
+                lblIODelay.Text = content[iIndex++];
+                lblIOMode.Text = content[iIndex++];      
+                btnIOGet.Text = content[iIndex++];
+                btnIOSet.Text = content[iIndex++];
+                btnIOOpen.Text = content[iIndex++];
+                btnIOClose.Text = content[iIndex++];
                 // Relabelling always resets the IO index to GPIO1.
                 cmbIOIndex.SelectedIndex = 1;
                 
@@ -145,7 +144,7 @@ namespace ReaderSDK.UserForms
                 cmbIOType.Items.Clear();
                 for (int k = 0; k < 4; k++)
                 {
-                    cmbIOType.Items.Add(array[iIndex++]);
+                    cmbIOType.Items.Add(content[iIndex++]);
                 }
                 if (it < 0)
                     it = 0;
@@ -154,14 +153,14 @@ namespace ReaderSDK.UserForms
                 cmbIOInStatus.Items.Clear();
                 for (int k = 0; k < 8; k++)
                 {
-                    cmbIOInStatus.Items.Add(array[iIndex++]);
+                    cmbIOInStatus.Items.Add(content[iIndex++]);
                 }
                 cmbIOInStatus.SelectedIndex = it;
                 it = cmbIOOutStatus.SelectedIndex;
                 cmbIOOutStatus.Items.Clear();
                 for (int k = 0; k < 6; k++)
                 {
-                    cmbIOOutStatus.Items.Add(array[iIndex++]);
+                    cmbIOOutStatus.Items.Add(content[iIndex++]);
                 }
                 cmbIOOutStatus.SelectedIndex = it;
             }
@@ -172,22 +171,22 @@ namespace ReaderSDK.UserForms
                 string[] Eng = new string[] { "Beep", "Beep" };
                 string[] Chs = new string[] { "蜂鸣器", "响" };
                 string[] Cht = new string[] { "Beep", "Beep" };
-                string[] array;
+                string[] content;
                 switch (SystemPub.Language)
                 {
                     case 1:
-                        array = Chs;
+                        content = Chs;
                         break;
                     case 2:
-                        array = Cht;
+                        content = Cht;
                         break;
                     default:
-                        array = Eng;
+                        content = Eng;
                         break;
                 }
                 int it = 0;
                 int iIndex = 0;
-                lblBeep.Text = array[iIndex++];            
+                lblBeep.Text = content[iIndex++];            
                 it = cmbBeep.SelectedIndex;
                 cmbBeep.Items.Clear();
                 // The item at index i is (i+10)*10 ms. Index 90, selected below, is 1000ms, and
@@ -197,7 +196,7 @@ namespace ReaderSDK.UserForms
                     cmbBeep.Items.Add((k * 10).ToString() + "ms");
                 }
                 cmbBeep.SelectedIndex = 90;
-                btnBeep.Text = array[iIndex++];
+                btnBeep.Text = content[iIndex++];
             }
             catch { }
 
@@ -213,32 +212,32 @@ namespace ReaderSDK.UserForms
                 string[] Cht = new string[] { "觸發模式", "00-禁用", "01-低電平觸發讀卡",                                             
                                               "02-高電平觸發讀卡", "03-自定義模式(不適合快速設置,請修改)", 
                                               "獲取", "設置", "觸發讀卡延時"};
-                string[] array;
+                string[] content;
                 switch (SystemPub.Language)
                 {
                     case 1:
-                        array = Chs;
+                        content = Chs;
                         break;
                     case 2:
-                        array = Cht;
+                        content = Cht;
                         break;
                     default:
-                        array = Eng;
+                        content = Eng;
                         break;
                 }
                 int it = 0;
                 int iIndex = 0;
-                lblIOTriggerMode.Text = array[iIndex++];
+                lblIOTriggerMode.Text = content[iIndex++];
                 it = cmbIOTriggerMode.SelectedIndex;
                 cmbIOTriggerMode.Items.Clear();
-                cmbIOTriggerMode.Items.Add(array[iIndex++]);
-                cmbIOTriggerMode.Items.Add(array[iIndex++]);
-                cmbIOTriggerMode.Items.Add(array[iIndex++]);
-                cmbIOTriggerMode.Items.Add(array[iIndex++]);
+                cmbIOTriggerMode.Items.Add(content[iIndex++]);
+                cmbIOTriggerMode.Items.Add(content[iIndex++]);
+                cmbIOTriggerMode.Items.Add(content[iIndex++]);
+                cmbIOTriggerMode.Items.Add(content[iIndex++]);
                 cmbIOTriggerMode.SelectedIndex = it;
-                btnGetIOTriggerMode.Text = array[iIndex++];
-                btnSetIOTriggerMode.Text = array[iIndex++];
-                lblIOTriggerDelay.Text = array[iIndex++];
+                btnGetIOTriggerMode.Text = content[iIndex++];
+                btnSetIOTriggerMode.Text = content[iIndex++];
+                lblIOTriggerDelay.Text = content[iIndex++];
             }
             catch { }
 
@@ -260,33 +259,33 @@ namespace ReaderSDK.UserForms
                                               "03-默認常開-命令輸出閉合信號 [延時自動復位]", 
                                               "04-自定義模式(不適合快速設置,請修改)",                                            
                                               "獲取", "設置", "动作时长"};
-                string[] array;
+                string[] content;
                 switch (SystemPub.Language)
                 {
                     case 1:
-                        array = Chs;
+                        content = Chs;
                         break;
                     case 2:
-                        array = Cht;
+                        content = Cht;
                         break;
                     default:
-                        array = Eng;
+                        content = Eng;
                         break;
                 }
                 int it = 0;
                 int iIndex = 0;
-                lblIOOutMode.Text = array[iIndex++];
+                lblIOOutMode.Text = content[iIndex++];
                 it = cmbIOOutMode.SelectedIndex;
                 cmbIOOutMode.Items.Clear();
-                cmbIOOutMode.Items.Add(array[iIndex++]);
-                cmbIOOutMode.Items.Add(array[iIndex++]);
-                cmbIOOutMode.Items.Add(array[iIndex++]);
-                cmbIOOutMode.Items.Add(array[iIndex++]);
-                cmbIOOutMode.Items.Add(array[iIndex++]);
+                cmbIOOutMode.Items.Add(content[iIndex++]);
+                cmbIOOutMode.Items.Add(content[iIndex++]);
+                cmbIOOutMode.Items.Add(content[iIndex++]);
+                cmbIOOutMode.Items.Add(content[iIndex++]);
+                cmbIOOutMode.Items.Add(content[iIndex++]);
                 cmbIOOutMode.SelectedIndex = it;
-                btnGetIOOutMode.Text = array[iIndex++];
-                btnSetIOOutMode.Text = array[iIndex++];
-                lblIOOutDelay.Text = array[iIndex++];
+                btnGetIOOutMode.Text = content[iIndex++];
+                btnSetIOOutMode.Text = content[iIndex++];
+                lblIOOutDelay.Text = content[iIndex++];
             }
             catch { }
 
@@ -299,40 +298,40 @@ namespace ReaderSDK.UserForms
                                               "密码:", "加密标签", "强制获取密码", "获取", "设置"};
                 string[] Cht = new string[] { "加密配置", "加密使用:", "禁止", "PAIR加密", "CRC加密","ACCESS加密(暫未啟用)",
                                               "密碼:", "加密标签", "強制獲取密碼", "獲取", "設置"};
-                string[] array;
+                string[] content;
                 switch (SystemPub.Language)
                 {
                     case 1:
-                        array = Chs;
+                        content = Chs;
                         break;
                     case 2:
-                        array = Cht;
+                        content = Cht;
                         break;
                     default:
-                        array = Eng;
+                        content = Eng;
                         break;
                 }
                 int it = 0;
                 int iIndex = 0;
-                grbEncrption.Text = array[iIndex++];
-                lblEncrypt.Text = array[iIndex++]; 
+                grbEncrption.Text = content[iIndex++];
+                lblEncrypt.Text = content[iIndex++]; 
                 it = cmbEncrypt.SelectedIndex;
                 cmbEncrypt.Items.Clear(); 
-                cmbEncrypt.Items.Add(array[iIndex++]);
-                cmbEncrypt.Items.Add(array[iIndex++]);
-                cmbEncrypt.Items.Add(array[iIndex++]);
+                cmbEncrypt.Items.Add(content[iIndex++]);
+                cmbEncrypt.Items.Add(content[iIndex++]);
+                cmbEncrypt.Items.Add(content[iIndex++]);
                 // The fourth mode only exists from reader version 123 on. On older readers its
                 // label is skipped so that the labels after it still line up with their controls.
                 if (ReaderPub.RcpBase.GetVersion() >= 123)
-                    cmbEncrypt.Items.Add(array[iIndex++]);
+                    cmbEncrypt.Items.Add(content[iIndex++]);
                 else
                     iIndex++;
                 cmbEncrypt.SelectedIndex = it;                
-                lblPassword.Text = array[iIndex++];
-                btnEncrypt.Text = array[iIndex++] + "(F8)";
-                btnForceGetPwd.Text = array[iIndex++];
-                btnGetEncrypt.Text = array[iIndex++];
-                btnSetEncrypt.Text = array[iIndex++];
+                lblPassword.Text = content[iIndex++];
+                btnEncrypt.Text = content[iIndex++] + "(F8)";
+                btnForceGetPwd.Text = content[iIndex++];
+                btnGetEncrypt.Text = content[iIndex++];
+                btnSetEncrypt.Text = content[iIndex++];
             }
             catch { }
         }
@@ -389,11 +388,11 @@ namespace ReaderSDK.UserForms
                         // output status and bits 5-7 the input status. For example 0x43 gives type
                         // 3, output status 0 and input status 2.
                         b = Data.Payload[1];
-                        cmbIOType.SelectedIndex = (byte)(b & 0x03);
+                        cmbIOType.SelectedIndex = b & 0x03;
                         if (cmbIOType.SelectedIndex == 1 || cmbIOType.SelectedIndex == 3)
                             grbGPIO.Visible = true;
-                        cmbIOOutStatus.SelectedIndex = (byte)((b >> 2) & 0x07);
-                        cmbIOInStatus.SelectedIndex = (byte)((b >> 5) & 0x07);
+                        cmbIOOutStatus.SelectedIndex = (b >> 2) & 0x07;
+                        cmbIOInStatus.SelectedIndex = (b >> 5) & 0x07;
                         // A GPIO1 response also refreshes the quick trigger-mode row and copies
                         // the delay in Payload[3] into both delay boxes.
                         if (cmbIOIndex.SelectedIndex == 1 &&
