@@ -316,8 +316,8 @@ namespace ReaderSDK.UserForms
             int temp;
             temp = (sbyte)rssi;//16进制需要先取高位
             // Subtracting -20 adds 20.
-            temp = temp - (Convert.ToInt32("-20", 10));	//增益
-            temp = temp - Convert.ToInt32("3", 10);		//功率位置修正
+            temp = temp - (-20);	//增益
+            temp = temp - 3;		//功率位置修正
             return temp.ToString();
         }
         #endregion
@@ -395,7 +395,6 @@ namespace ReaderSDK.UserForms
                             && cmbMem.SelectedIndex == 2)
                         {
                             pnlTIDParse.Visible = true;
-                            String epcstring = ConvertData.ByteArrayToHexString(tagItem.DataBytes);
                         }
                         else
                         {
@@ -410,7 +409,7 @@ namespace ReaderSDK.UserForms
                     {
                         // On failure the first payload byte is shown as the error code.
                         lblRWStatus.Text += Environment.NewLine + "Error Code:" +
-                            ConvertData.ByteArrayToHexString(Data.Payload, 0, 1); ;
+                            ConvertData.ByteArrayToHexString(Data.Payload, 0, 1);
                     }
                     lblLedStatus.Text = SystemPub.GetLanguageString("LED ON", "点灯")
                         + (((Data.Type & 0x7f) == 0) ? SystemPub.GetLanguageString(" Succeed!", "成功!") : SystemPub.GetLanguageString(" Fail!", "失败!"));
@@ -439,7 +438,7 @@ namespace ReaderSDK.UserForms
                     if ((Data.Type & 0x7f) != 0)
                     {
                         lblRWStatus.Text += Environment.NewLine + "Error Code:" +
-                            ConvertData.ByteArrayToHexString(Data.Payload, 0, 1); ;
+                            ConvertData.ByteArrayToHexString(Data.Payload, 0, 1);
                     }
                     break;
 
@@ -452,7 +451,7 @@ namespace ReaderSDK.UserForms
                     if ((Data.Type & 0x7f) != 0)
                     {
                         lblLockStatus.Text += Environment.NewLine + "Error Code:" +
-                            ConvertData.ByteArrayToHexString(Data.Payload, 0, 1); ;
+                            ConvertData.ByteArrayToHexString(Data.Payload, 0, 1);
                     }
                     // Lock U9 also replies with this code, so its label mirrors the lock status.
                     lblLockU9Status.Text = lblLockStatus.Text;
@@ -787,7 +786,7 @@ namespace ReaderSDK.UserForms
             {
                 if (!isSelectItems)
                 {
-                    string tempString = HitInfo.Item.SubItems[2].Text.ToString();
+                    string tempString = HitInfo.Item.SubItems[2].Text;
                     // Only the first 24 hex characters (12 bytes) of the EPC column are used as
                     // the match target.
                     txtSelectedItem.Text = (tempString.Length > 24) ? tempString.Substring(0, 24) : tempString;
